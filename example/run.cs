@@ -23,8 +23,9 @@ static class Host
         var module = new LornerixVideoTMCE();
         module.ConfigureContainer(new EPiServer.ServiceLocation.ServiceConfigurationContext(services));
         var settings = services.BuildServiceProvider().GetRequiredService<IOptions<TinyMceConfiguration>>().Value.Default();
-        module.Initialize(new InitializationEngine());
-        module.Uninitialize(new InitializationEngine());
+        var engine = new InitializationEngine();
+        module.Initialize(engine);
+        module.Uninitialize(engine);
         return settings;
     }
 }
